@@ -1,0 +1,32 @@
+using Android.App;
+using System.Threading.Tasks;
+
+namespace WelsaFen
+{
+    public class CargarMetodoProgressDialog
+    {
+        ProgressDialog progress;
+        public Activity activity { get; set; }
+
+        public CargarMetodoProgressDialog(Activity activity)
+        {
+            this.activity = activity;
+        }
+
+        public void runLongMethod(System.Action action, string titulo, string mensaje)
+        {
+            progress = ProgressDialog.Show(activity, titulo, mensaje, true);
+            Task.Factory.StartNew(async () =>
+            {
+                action();
+            }).ContinueWith(t =>
+            {
+                if (progress != null)
+                    progress.Hide();
+            },
+            TaskScheduler.FromCurrentSynchronizationContext());
+        }
+
+
+    }
+}

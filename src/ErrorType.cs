@@ -1,0 +1,9 @@
+namespace WelsaFen
+{
+    public class ErrorType
+    {
+
+        public bool errorLog { get; set; }
+        public string errorMsg { get; set; }
+    }
+}
