@@ -4,7 +4,7 @@ namespace WelsaFen
 {
     public class Configuracion
     {
-        public const string ApiBaseAddress = "https://api.logistics.example/AppWelsaFen_API/api";
+        public static string ApiBaseAddress => Environment.GetEnvironmentVariable("WELSAFEN_API") ?? "https://api.logistics.example/AppWelsaFen_API/api";
         
 
 

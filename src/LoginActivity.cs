@@ -123,6 +123,7 @@ namespace WelsaFen
         public void initDelegates()
         {
             mainLayout.Click += delegate { AndroidUI.hideKeyboard(this); };
+            password.EditorAction += HandleEditorAction;
         }
     }
 }

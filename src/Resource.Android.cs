@@ -53,8 +53,14 @@ namespace WelsaFen
 		public partial class Color
 		{
 			
+			// aapt resource value: 0x7f060013
+			public const int background = 2131099667;
+			
 			// aapt resource value: 0x7f060009
 			public const int black = 2131099657;
+			
+			// aapt resource value: 0x7f060014
+			public const int blue = 2131099668;
 			
 			// aapt resource value: 0x7f06000c
 			public const int blue_color = 2131099660;
@@ -187,6 +193,9 @@ namespace WelsaFen
 			// aapt resource value: 0x7f020000
 			public const int actionbar_background = 2130837504;
 			
+			// aapt resource value: 0x7f02002f
+			public const int back = 2130837551;
+			
 			// aapt resource value: 0x7f020001
 			public const int button_blue = 2130837505;
 			
@@ -247,8 +256,14 @@ namespace WelsaFen
 			// aapt resource value: 0x7f020014
 			public const int check = 2130837524;
 			
+			// aapt resource value: 0x7f020030
+			public const int check_half = 2130837552;
+			
 			// aapt resource value: 0x7f020015
 			public const int counter_bg = 2130837525;
+			
+			// aapt resource value: 0x7f020031
+			public const int deliverDone = 2130837553;
 			
 			// aapt resource value: 0x7f020016
 			public const int empty_image = 2130837526;
@@ -362,8 +377,35 @@ namespace WelsaFen
 			// aapt resource value: 0x7f0b0015
 			public const int btnSaveDT = 2131427349;
 			
+			// aapt resource value: 0x7f0b0043
+			public const int buttonCancellDelivery = 2131427395;
+			
+			// aapt resource value: 0x7f0b0044
+			public const int buttonCancellDeliveryScan = 2131427396;
+			
+			// aapt resource value: 0x7f0b0045
+			public const int buttonpernoDelivery = 2131427397;
+			
+			// aapt resource value: 0x7f0b0046
+			public const int buttonpernoDeliveryScan = 2131427398;
+			
+			// aapt resource value: 0x7f0b0047
+			public const int camaraCierreViaje = 2131427399;
+			
+			// aapt resource value: 0x7f0b0048
+			public const int cancelarViaje = 2131427400;
+			
 			// aapt resource value: 0x7f0b0024
 			public const int cbUnidadIU = 2131427364;
+			
+			// aapt resource value: 0x7f0b0049
+			public const int cerrarViaje = 2131427401;
+			
+			// aapt resource value: 0x7f0b004a
+			public const int chasisCierreViaje = 2131427402;
+			
+			// aapt resource value: 0x7f0b004b
+			public const int check_item = 2131427403;
 			
 			// aapt resource value: 0x7f0b003b
 			public const int contentFrame = 2131427387;
@@ -371,8 +413,23 @@ namespace WelsaFen
 			// aapt resource value: 0x7f0b003c
 			public const int contextMenu = 2131427388;
 			
+			// aapt resource value: 0x7f0b004c
+			public const int cv_distribuidor = 2131427404;
+			
+			// aapt resource value: 0x7f0b004d
+			public const int cv_distribuidorScan = 2131427405;
+			
+			// aapt resource value: 0x7f0b004e
+			public const int dateCierreViaje = 2131427406;
+			
+			// aapt resource value: 0x7f0b004f
+			public const int deliveryCierreViaje = 2131427407;
+			
 			// aapt resource value: 0x7f0b0012
 			public const int dtObservation = 2131427346;
+			
+			// aapt resource value: 0x7f0b0050
+			public const int editTextDeliverySaddle = 2131427408;
 			
 			// aapt resource value: 0x7f0b002d
 			public const int email = 2131427373;
@@ -398,6 +455,9 @@ namespace WelsaFen
 			// aapt resource value: 0x7f0b001b
 			public const int imageButton = 2131427355;
 			
+			// aapt resource value: 0x7f0b0042
+			public const int ImageButton01 = 2131427394;
+			
 			// aapt resource value: 0x7f0b0029
 			public const int imageView = 2131427369;
 			
@@ -409,6 +469,18 @@ namespace WelsaFen
 			
 			// aapt resource value: 0x7f0b0010
 			public const int ivTakePhoto = 2131427344;
+			
+			// aapt resource value: 0x7f0b0051
+			public const int linear1_col1 = 2131427409;
+			
+			// aapt resource value: 0x7f0b0052
+			public const int linear1_col2 = 2131427410;
+			
+			// aapt resource value: 0x7f0b0053
+			public const int linear2_col1 = 2131427411;
+			
+			// aapt resource value: 0x7f0b0054
+			public const int linear2_col2 = 2131427412;
 			
 			// aapt resource value: 0x7f0b0000
 			public const int linearLayout = 2131427328;
@@ -428,6 +500,9 @@ namespace WelsaFen
 			// aapt resource value: 0x7f0b0033
 			public const int llTrip = 2131427379;
 			
+			// aapt resource value: 0x7f0b0055
+			public const int locationCierreViaje = 2131427413;
+			
 			// aapt resource value: 0x7f0b0004
 			public const int login = 2131427332;
 			
@@ -437,6 +512,18 @@ namespace WelsaFen
 			// aapt resource value: 0x7f0b002a
 			public const int login_progress = 2131427370;
 			
+			// aapt resource value: 0x7f0b0056
+			public const int lv_address = 2131427414;
+			
+			// aapt resource value: 0x7f0b0057
+			public const int lv_chasis = 2131427415;
+			
+			// aapt resource value: 0x7f0b0058
+			public const int lv_date = 2131427416;
+			
+			// aapt resource value: 0x7f0b0059
+			public const int lv_delivery = 2131427417;
+			
 			// aapt resource value: 0x7f0b003a
 			public const int lvTruck = 2131427386;
 			
@@ -445,6 +532,12 @@ namespace WelsaFen
 			
 			// aapt resource value: 0x7f0b0028
 			public const int main_layout = 2131427368;
+			
+			// aapt resource value: 0x7f0b005a
+			public const int nombreImagen = 2131427418;
+			
+			// aapt resource value: 0x7f0b005b
+			public const int observacionesCierreViaje = 2131427419;
 			
 			// aapt resource value: 0x7f0b0040
 			public const int overflow = 2131427392;
@@ -469,6 +562,12 @@ namespace WelsaFen
 			
 			// aapt resource value: 0x7f0b0001
 			public const int spConcesionarioDS = 2131427329;
+			
+			// aapt resource value: 0x7f0b005c
+			public const int tagUnidadUnidades = 2131427420;
+			
+			// aapt resource value: 0x7f0b005d
+			public const int textEntryDelivery = 2131427421;
 			
 			// aapt resource value: 0x7f0b0002
 			public const int textView = 2131427330;
@@ -549,8 +648,17 @@ namespace WelsaFen
 		public partial class Layout
 		{
 			
+			// aapt resource value: 0x7f03000c
+			public const int cierreViaje = 2130903052;
+			
 			// aapt resource value: 0x7f030000
 			public const int DeliverSaddle = 2130903040;
+			
+			// aapt resource value: 0x7f03000d
+			public const int deliverSaddle = 2130903053;
+			
+			// aapt resource value: 0x7f03000e
+			public const int deliverSaddleScanButtons = 2130903054;
 			
 			// aapt resource value: 0x7f030001
 			public const int DeliverTruck = 2130903041;
@@ -558,11 +666,17 @@ namespace WelsaFen
 			// aapt resource value: 0x7f030002
 			public const int DeliverySaddleScan = 2130903042;
 			
+			// aapt resource value: 0x7f030010
+			public const int infoTripList = 2130903056;
+			
 			// aapt resource value: 0x7f030003
 			public const int item_trip = 2130903043;
 			
 			// aapt resource value: 0x7f030004
 			public const int item_unidad = 2130903044;
+			
+			// aapt resource value: 0x7f03000f
+			public const int listviewitem = 2130903055;
 			
 			// aapt resource value: 0x7f030005
 			public const int Login = 2130903045;

@@ -15,9 +15,8 @@ namespace WelsaFen
 
 
         /// <summary>
-        /// Returns 0 if a unit with status 3 or 4 is found, 1 if none is found or the call throws,
-        /// and 2 when offline. The loop starts at index 1, so the first unit is not checked. With
-        /// zero or one unit the loop never runs and the value from the previous call is returned.
+        /// Returns 0 if a unit with status 3 or 4 is found, the first unit included, 1 if none is
+        /// found, the trip has no units or the call throws, and 2 when offline.
         /// </summary>
         public int getValidacionViaje()
         {
@@ -26,7 +25,8 @@ namespace WelsaFen
                 try
                 {
                     units = new Services().getUnidades();
-                    for (int i = 1; i < units.unidades.Count; i++)
+                    valida = 1;
+                    for (int i = 0; i < units.unidades.Count; i++)
                     {
                         switch (units.unidades[i].estatus)
                         {

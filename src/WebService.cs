@@ -34,7 +34,7 @@ namespace WelsaFen
         public void iniciarSesion()
         {
 
-            if (Validators.TextIsEmpty(login) && Validators.TextIsEmpty(password))
+            if (BnxAndroid.Validators.TextIsEmpty(login) && BnxAndroid.Validators.TextIsEmpty(password))
             {
                 try
                 {
