@@ -159,21 +159,13 @@ namespace WelsaFen
         public List<ModelConcesionario> getListPerno()
         {
             List<ModelConcesionario> perno = new List<ModelConcesionario>();
-            int contador = 0;
              foreach (PernoSQL perno2 in baseDatos.Table<PernoSQL>())
             {
-                if (contador>0)
-                {
                     Console.WriteLine("Consecionario: " + perno2.concesionario + "- Clave consencionario:  " + perno2.concesionarioId, "-linea: " + perno2.PernoId);
                     ModelConcesionario view = new ModelConcesionario();
                     view.concesionario = perno2.concesionario;
                     view.cve_concesionario = perno2.concesionarioId;
                     perno.Add(view);
-                }
-                else
-                {
-                    contador++;
-                }
                 
             }
  
