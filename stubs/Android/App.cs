@@ -141,8 +141,8 @@ namespace Android.App
                 button.PerformClick();
                 return;
             }
-            var entry = buttons.First(b => b.Value.button == button);
-            entry.Value.listener?.Invoke(this, new DialogClickEventArgs(entry.Key));
+            var entry = buttons.Values.First(b => b.button == button);
+            entry.listener?.Invoke(this, new DialogClickEventArgs());
             Dismiss();
         }
 

@@ -12,11 +12,7 @@ namespace Android.Content
     public enum FileCreationMode { Private = 0 }
     public enum DialogButtonType { Positive = -1, Negative = -2 }
 
-    public class DialogClickEventArgs : EventArgs
-    {
-        public int Which { get; }
-        public DialogClickEventArgs(int which) => Which = which;
-    }
+    public class DialogClickEventArgs : EventArgs { }
 
     public class Context
     {
@@ -100,7 +96,7 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
-    public enum ScreenOrientation { Unspecified = -1, Portrait = 1 }
+    public enum ScreenOrientation { Portrait = 1 }
 
     public class PackageInfo
     {
@@ -171,19 +167,13 @@ namespace Android.Graphics
 {
     public struct Color
     {
-        public int R, G, B;
-        public Color(int r, int g, int b)
-        {
-            R = r;
-            G = g;
-            B = b;
-        }
+        public Color(int r, int g, int b) { }
     }
 
     /// <summary>No image work is done here: nothing the app runs draws a bitmap.</summary>
     public class Bitmap
     {
-        public enum CompressFormat { Jpeg, Png }
+        public enum CompressFormat { Jpeg }
         public bool Compress(CompressFormat format, int quality, Stream stream) => throw new NotSupportedException();
         public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) => throw new NotSupportedException();
     }
@@ -195,8 +185,7 @@ namespace Android.Graphics.Drawables
 
     public class ColorDrawable : Drawable
     {
-        public Color Color { get; }
-        public ColorDrawable(Color color) => Color = color;
+        public ColorDrawable(Color color) { }
     }
 }
 

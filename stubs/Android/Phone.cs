@@ -57,7 +57,7 @@ namespace Android.App
                 var task = new Task(action);
                 task.RunSynchronously(scheduler);
                 if (task.Exception != null)
-                    Event("La aplicación se detuvo: " + task.Exception.InnerException);
+                    Event("La aplicación se detuvo: " + task.Exception.InnerException.GetType().Name + ": " + task.Exception.InnerException.Message);
                 Interlocked.Decrement(ref pending);
             }
         }
@@ -110,7 +110,7 @@ namespace Android.App
                 }
                 else if (intent.Action == Android.Provider.MediaStore.ActionImageCapture)
                 {
-                    var output = intent.GetExtra("output")?.ToString().Replace("file://", "");
+                    var output = intent.GetExtra(Android.Provider.MediaStore.ExtraOutput)?.ToString().Replace("file://", "");
                     bool ok = CameraPicture != null && File.Exists(CameraPicture);
                     if (ok) File.Copy(CameraPicture, output, true);
                     Event(ok ? "Cámara: foto en " + output : "Cámara: cancelada");

@@ -16,11 +16,10 @@ namespace Android.Views
     public class View
     {
         public int Id { get; set; }
-        public Context Context { get; }
         public List<View> Children { get; } = new List<View>();
         public event EventHandler Click;
 
-        public View(Context context) => Context = context;
+        public View(Context context) { }
 
         public bool HasClick => Click != null;
         public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
@@ -92,7 +91,7 @@ namespace Android.Views
 
 namespace Android.Views.InputMethods
 {
-    public enum ImeAction { Unspecified = 0, Go = 2, Next = 5, Done = 6 }
+    public enum ImeAction { Done = 6 }
 }
 
 namespace Android.Widget
@@ -207,7 +206,7 @@ namespace Android.Widget
         public Spinner(Context context) : base(context) { }
     }
 
-    public enum ToastLength { Short = 0, Long = 1 }
+    public enum ToastLength { Short = 0 }
 
     public class Toast
     {
