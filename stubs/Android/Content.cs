@@ -151,13 +151,9 @@ namespace Android.Runtime
 
     public static class ResourceIdManager
     {
-        static bool done;
-
         /// <summary>Lets the app's Resource class give the libraries their resource ids.</summary>
         public static void UpdateIdValues()
         {
-            if (done) return;
-            done = true;
             Phone.R("Id").DeclaringType.GetMethod("UpdateIdValues")?.Invoke(null, null);
         }
     }

@@ -41,8 +41,12 @@ public class Device
         Action action = null;
         switch (words[0])
         {
-            case "net": Phone.Online = arg == "on"; break;
-            case "camera": Phone.CameraPicture = Path.GetFullPath(arg); break;
+            case "net":
+                Phone.Online = arg == "on";
+                return Screen();
+            case "camera":
+                Phone.CameraPicture = Path.GetFullPath(arg);
+                return Screen();
             case "back": action = () => top.OnBackPressed(); break;
             case "option":
                 int id = arg == "home" ? Android.Resource.Id.Home : Phone.Id(arg);
@@ -58,9 +62,9 @@ public class Device
             case "pick" when view is Spinner spinner: action = () => spinner.SelectedItemPosition = int.Parse(rest); break;
             case "pick" when view is ListView list: action = () => list.PerformItemClick(int.Parse(rest)); break;
         }
-        if (action == null && words[0] != "net" && words[0] != "camera")
+        if (action == null)
             return "?? " + line + "\n" + Help + "\n" + Screen();
-        if (action != null && top != null) Phone.Post(action);
+        if (top != null) Phone.Post(action);
         Phone.WaitIdle();
         return Screen();
     }
