@@ -23,7 +23,7 @@ namespace WelsaFen
 
 
 
-            Task.Factory.StartNew(async () =>
+            Task.Factory.StartNew(() =>
             {
                 action();
             })
@@ -31,7 +31,11 @@ namespace WelsaFen
             {
                 if (progress != null)
                 {
-                    progress.Hide();
+                    progress.Dismiss();
+                }
+                if (t.IsFaulted)
+                {
+                    showMessageToast(activity, t.Exception.InnerException.Message);
                 }
             },
                 TaskScheduler.FromCurrentSynchronizationContext()

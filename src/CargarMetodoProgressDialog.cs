@@ -16,13 +16,15 @@ namespace WelsaFen
         public void runLongMethod(System.Action action, string titulo, string mensaje)
         {
             progress = ProgressDialog.Show(activity, titulo, mensaje, true);
-            Task.Factory.StartNew(async () =>
+            Task.Factory.StartNew(() =>
             {
                 action();
             }).ContinueWith(t =>
             {
                 if (progress != null)
                     progress.Hide();
+                if (t.IsFaulted)
+                    BnxAndroid.AndroidUI.showMessageToast(activity, t.Exception.InnerException.Message);
             },
             TaskScheduler.FromCurrentSynchronizationContext());
         }

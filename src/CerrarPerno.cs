@@ -33,7 +33,7 @@ namespace WelsaFen
 
             Console.WriteLine(response.Content);
             Console.WriteLine(body.ToString());
-            if (info_router.Success)
+            if (info_router != null && info_router.Success)
             {
                return true;
             }
@@ -62,7 +62,7 @@ namespace WelsaFen
 
             Console.WriteLine(response.Content);
             Console.WriteLine(body.ToString());
-            if (info_router.Success)
+            if (info_router != null && info_router.Success)
             {
                 return true;
             }

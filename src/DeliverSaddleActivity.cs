@@ -38,7 +38,7 @@ namespace WelsaFen
             cancelar = FindViewById<Button>(Resource.Id.buttonCancellDelivery);
             cerrarPerno.Click += (a, e) =>
             {
-                if(info.Text.Equals("")){
+                if(info.Text.Equals("") || cv_distribuidor.Length == 0){
                     AndroidUI.showMessageToast(this, "Por favor llene todos los datos"); 
                 }else{
                     if(BnxAndroid.Validators.checkInternet()){

@@ -19,7 +19,7 @@ namespace WelsaFen
     {
         private SQLite<UnidadesSQL> data = new SQLite<UnidadesSQL>();
         TextView tvChasis, tvLocation, tvAddress, tvDate;
-        string chasis, location, delivery, date, fileName = "none";
+        string chasis, location, delivery, date, fileName = "none", fotoGuardada = "none";
         TextView foto;
         TextView observaciones;
         Button cerrarViaje;
@@ -84,8 +84,11 @@ namespace WelsaFen
                             data.setImagenUnidades(fileName,chasis);
                             data.cerrar();
                             Finish();
-                            var cargar = new CargarMetodoProgressDialog(this);
-                            cargar.runLongMethod(cargarImagen, "Cerrando Viaje", "Espere .....");
+                            if (!fileName.Equals("none"))
+                            {
+                                var cargar = new CargarMetodoProgressDialog(this);
+                                cargar.runLongMethod(cargarImagen, "Cerrando Viaje", "Espere .....");
+                            }
                         }else{
                             
                             AndroidUI.showMessageToast(this, "Ocuriro un Problema al cerrar el Viaje");
@@ -161,6 +164,12 @@ namespace WelsaFen
 
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
         {
+            if (resultCode != Result.Ok)
+            {
+                fileName = fotoGuardada;
+                return;
+            }
+            fotoGuardada = fileName;
             checkFoto = true;
             foto.Text = "Foto Guardada";
             

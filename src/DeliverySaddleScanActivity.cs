@@ -53,6 +53,8 @@ namespace WelsaFen
             {
                 if (info.Text.Equals("") || info.Text.Equals("No Escaneado")){
                     AndroidUI.showMessageToast(this, "Perno no escaneado");
+                }else if(cv_distribuidor.Length == 0){
+                    AndroidUI.showMessageToast(this, "Por favor llene todos los datos");
                 }else{
                     if(BnxAndroid.Validators.checkInternet()){
                         if(new CerrarPerno().cerrarEscaneado(info.Text,cv_distribuidor[cv_distribuidores.SelectedItemPosition])){

@@ -66,6 +66,8 @@ namespace WelsaFen
                 error.errorLog = true;
                 error.errorMsg = "Favor de escribir algo valido";
             }
+            if (error.errorLog)
+                activity.RunOnUiThread(() => AndroidUI.showMessageToast(activity, error.errorMsg));
         }
     }
 }

@@ -40,6 +40,8 @@ namespace WelsaFen
                 error.errorLog = true;
                 error.errorMsg = ex.Message.ToString();
             }
+            if (error.errorLog)
+                a.RunOnUiThread(() => BnxAndroid.AndroidUI.showMessageToast(a, error.errorMsg));
         }
 
         public bool getLogin()

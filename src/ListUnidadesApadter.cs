@@ -57,11 +57,15 @@ namespace WelsaFen
             // Turns an ISO-style "date T time" string into "date time" for display.
             convertView.FindViewById<TextView>(Resource.Id.linear2_col2).Text = "Fecha de entrega: " + units.unidades[position].ETA.Replace("T", " ");
 
-            // Status 4 shows the half-check icon; the icon is never reset otherwise, so a recycled
-            // row can keep it.
+            // Status 4 shows the half-check icon; any other status clears it, as the row may be
+            // recycled.
             if(units.unidades[position].estatus == 4)
             {
                 convertView.FindViewById<ImageView>(Resource.Id.check_item).SetImageResource(Resource.Drawable.check_half);            
+            }
+            else
+            {
+                convertView.FindViewById<ImageView>(Resource.Id.check_item).SetImageResource(0);
             }
 
             return convertView;

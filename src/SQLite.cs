@@ -37,6 +37,7 @@ namespace WelsaFen
         public void crearTablaUnidad()
         {
             string sqLiteFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            baseDatos.Close();
             baseDatos = new SQLiteConnection(Path.Combine(sqLiteFolder, "welsaFen.db"), true);
             baseDatos.CreateTable<UnidadesSQL>();
 
@@ -86,6 +87,7 @@ namespace WelsaFen
         public string getDataUnidades(string dato, string chasis)
         {
             string sqLiteFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            baseDatos.Close();
             baseDatos = new SQLiteConnection(Path.Combine(sqLiteFolder, "welsaFen.db"), true);
             string measurement = baseDatos.ExecuteScalar<string>("SELECT "+dato+" FROM UnidadesSQL WHERE ChasisId=?", chasis);          
             return measurement;
@@ -151,6 +153,7 @@ namespace WelsaFen
         public string getDataPerno(string dato, string chasis)
         {
             string sqLiteFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            baseDatos.Close();
             baseDatos = new SQLiteConnection(Path.Combine(sqLiteFolder, "welsaFen.db"), true);
             string measurement = baseDatos.ExecuteScalar<string>("SELECT " + dato + " FROM PernoSQL WHERE ChasisId=?", chasis);
             return measurement;
@@ -161,7 +164,7 @@ namespace WelsaFen
             List<ModelConcesionario> perno = new List<ModelConcesionario>();
              foreach (PernoSQL perno2 in baseDatos.Table<PernoSQL>())
             {
-                    Console.WriteLine("Consecionario: " + perno2.concesionario + "- Clave consencionario:  " + perno2.concesionarioId, "-linea: " + perno2.PernoId);
+                    Console.WriteLine("Consecionario: " + perno2.concesionario + "- Clave consencionario:  " + perno2.concesionarioId + "-linea: " + perno2.PernoId);
                     ModelConcesionario view = new ModelConcesionario();
                     view.concesionario = perno2.concesionario;
                     view.cve_concesionario = perno2.concesionarioId;

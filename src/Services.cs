@@ -69,8 +69,9 @@ namespace WelsaFen
             IRestResponse restResponse = restClient.Execute(restRequest);
 
 
-            // Returns only the Success flag of the parsed reply; any message in it is dropped.
-            return JsonConvert.DeserializeObject<ModelCierreViaje>(restResponse.Content).Success;
+            // Returns only the Success flag of the parsed reply, false when there is none; any message
+            // in it is dropped.
+            return JsonConvert.DeserializeObject<ModelCierreViaje>(restResponse.Content)?.Success == true;
         }
     }
 }

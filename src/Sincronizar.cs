@@ -25,6 +25,7 @@ namespace WelsaFen
             cerrarViajesOffline(units);
 
                data.limpiarSqlUnidades();
+               new ControlSQL().llenarBaseDatosUnidades(new Services().getUnidades());
              
         }
 
@@ -41,10 +42,11 @@ namespace WelsaFen
                         imagen = data.getDataUnidades("ImagenPath", unidades.unidades[i].chasis);
                         if (new Services().cerrar(unidades.unidades[i].cve_unidad, unidades.unidades[i].cve_orden, observaciones, imagen) && imagen != null && !imagen.Equals("none"))
                         {
+                            string archivo = imagen;
                             Task.Factory.StartNew(() =>
                             {
                                 SubirImagenServidor imagenServer = new SubirImagenServidor();
-                                imagenServer.subir(new Configuracion().getApiBase() + "/Unidades/SubirImagen", App._dir + "/" + imagen, imagen);
+                                imagenServer.subir(new Configuracion().getApiBase() + "/Unidades/SubirImagen", App._dir + "/" + archivo, archivo);
 
                             });
                         }

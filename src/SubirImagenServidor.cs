@@ -45,6 +45,8 @@ namespace WelsaFen
             IRestResponse response = client.Execute(request);
             var content = response.Content;
             Console.WriteLine(content);
+            if (!response.IsSuccessful)
+                throw new Exception("No se pudo subir la imagen");
         }
     }
 }

@@ -46,6 +46,8 @@ namespace WelsaFen
 
 
 			SetListInfo ();
+			if (tripinfo == null)
+				return;
 
 			listAdapter = new ListUnidadesApadter (this, tripinfo);
 
@@ -109,7 +111,7 @@ namespace WelsaFen
 
 			// When online, a non-empty cache is synchronised against the server data, and an empty
 			// one is filled from it. When offline, the cache is read only if it has rows.
-			// Otherwise tripinfo keeps its earlier value, which is null on the first run.
+			// Otherwise tripinfo keeps its earlier value; with none, the screen closes with a notice.
 			if (BnxAndroid.Validators.checkInternet()) {
 				tripinfo = new Services().getUnidades();
 				if (data.checkIsEmptyTable() > 0)
@@ -122,6 +124,11 @@ namespace WelsaFen
 				}
 			}else if(data.checkIsEmptyTable() > 0){
 				tripinfo = baseDatos.getUnidadesOffline();
+			}
+			if (tripinfo == null) {
+				AndroidUI.showMessageToast(this, "No hay viajes disponible");
+				Finish();
+				return;
 			}
 
 			

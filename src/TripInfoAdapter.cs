@@ -52,6 +52,10 @@ namespace WelsaFen
 			{
                 view.FindViewById<ImageView>(Resource.Id.tagUnidadUnidades).SetImageResource(Resource.Drawable.deliverDone);
 			}
+			else
+			{
+                view.FindViewById<ImageView>(Resource.Id.tagUnidadUnidades).SetImageResource(0);
+			}
             return view;
         }
     }

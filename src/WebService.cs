@@ -138,7 +138,7 @@ namespace WelsaFen
             Console.WriteLine("unidad: " + cv_unidad);
             Console.WriteLine("cv_operador: " + getCvoperador());
             Console.WriteLine("observaciones: " + observaciones);
-            if (info_router.Success)
+            if (info_router != null && info_router.Success)
             {
                 return true;
             }
@@ -167,7 +167,7 @@ namespace WelsaFen
 
             Console.WriteLine(response.Content);
             Console.WriteLine(body.ToString());
-            if (info_router.Success)
+            if (info_router != null && info_router.Success)
             {
                 return true;
             }
@@ -196,7 +196,7 @@ namespace WelsaFen
 
             Console.WriteLine(response.Content);
             Console.WriteLine(body.ToString());
-            if (info_router.Success)
+            if (info_router != null && info_router.Success)
             {
                 return true;
             }

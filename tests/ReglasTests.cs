@@ -11,7 +11,7 @@ public class ReglasTests
     {
         using var t = new Telefono();
         new SQLite<UnidadesSQL>().insertarUnidades(new UnidadesSQL { ChasisId = "VIEJA" });
-        t.Entrar("operador1", "equivocada");
+        Assert.Contains("Toast: Usuario y/o Contraseña Invalido", t.Entrar("operador1", "equivocada"));
         Assert.Equal("LoginActivity", Telefono.Arriba);
         Assert.Equal(0, Telefono.Prefs.GetInt("cve_operador", 0));
         Assert.Equal("", Telefono.Prefs.GetString("auto_user", ""));
@@ -25,7 +25,7 @@ public class ReglasTests
         foreach (var campos in new[] { new[] { "type email operador1", "type password  " }, new[] { "type email  ", "type password welsa123" } })
         {
             t.Run(campos);
-            t.Run("tap email_sign_in_button", "done password");
+            Assert.Contains("Toast: Favor de escribir algo valido", t.Run("tap email_sign_in_button", "done password"));
             Assert.False(api.Pending());
             Assert.Equal("LoginActivity", Telefono.Arriba);
         }
@@ -49,6 +49,7 @@ public class ReglasTests
         t.Run("net off");
         Assert.Equal(2, Revisa(8));
 
+        t.Run("net on");
         t.Entrar("operador2", "welsa456");
         t.Run("tap llTrip");
         Assert.Equal("TripInfoAcitivity", Telefono.Arriba);

@@ -51,7 +51,7 @@ public class TrabajosTests
 
         using var rechazado = new Telefono(iniciar: false);
         Telefono.Prefs.Edit().PutString("auto_user", "operador1").PutString("auto_pass", "vencida").Apply();
-        rechazado.Device.Start();
+        Assert.Contains("Toast: Tu sesion ah Caducado", rechazado.Device.Start());
         Assert.Equal("LoginActivity", Telefono.Arriba);
     }
 
@@ -109,7 +109,9 @@ public class TrabajosTests
 
         using var t2 = new Telefono();
         t2.Entrar();
-        t2.Run("tap llTrip", "back", "net off");
+        Assert.Contains("Toast: No hay viajes disponible", t2.Run("net off", "tap llTrip"));
+        Assert.Equal("MenuActivity", Telefono.Arriba);
+        t2.Run("net on", "tap llTrip", "back", "net off");
         string salida = t2.Run("tap llTrip");
         Assert.Contains("Toast: Funcionando en modo Offline", salida);
         Assert.Equal("TripInfoAcitivity", Telefono.Arriba);
@@ -155,12 +157,15 @@ public class TrabajosTests
         using var t = new Telefono();
         t.Entrar();
         string foto = t.Foto();
-        Assert.Contains("nombreImagen TextView: \"Foto Guardada\"", t.Run("tap llTrip", "pick lvTruck 0", "camera " + foto, "tap camaraCierreViaje"));
+        Assert.DoesNotContain("Foto Guardada", t.Run("tap llTrip", "pick lvTruck 0", "camera /no/existe.jpg", "tap camaraCierreViaje"));
+        Assert.Contains("nombreImagen TextView: \"Foto Guardada\"", t.Run("camera " + foto, "tap camaraCierreViaje"));
         string guardada = Assert.Single(Directory.GetFiles(t.Fotos, "Trip*.jpg"));
         Assert.Equal(File.ReadAllBytes(foto), File.ReadAllBytes(guardada));
         Assert.Contains("Diálogo: Selecciona una Opción [Abrir Imagen] [Tomar Foto]", t.Run("tap camaraCierreViaje"));
         Assert.Contains("* Abrir: file://" + guardada + " (image/*)", t.Run("tap Abrir Imagen"));
-        t.Run("tap camaraCierreViaje", "tap Tomar Foto");
+        t.Run("camera /no/existe.jpg", "tap camaraCierreViaje", "tap Tomar Foto");
+        Assert.Contains("* Abrir: file://" + guardada + " (image/*)", t.Run("tap camaraCierreViaje", "tap Abrir Imagen"));
+        t.Run("camera " + foto, "tap camaraCierreViaje", "tap Tomar Foto");
         Assert.Equal(2, Directory.GetFiles(t.Fotos, "Trip*.jpg").Length);
     }
 
@@ -184,6 +189,14 @@ public class TrabajosTests
         new Services().cerrar(1002, 501, "cerrada en otro equipo", "none");
         Assert.Contains("Toast: Ocuriro un Problema al cerrar el Viaje", t.Run("tap cerrarViaje", "tap si"));
         Assert.Equal("DeliverTruck", Telefono.Arriba);
+        Telefono.Api("http://127.0.0.1:" + Telefono.PuertoLibre());
+        Assert.Contains("Toast: Ocuriro un Problema al cerrar el Viaje", t.Run("tap cerrarViaje", "tap si"));
+
+        using var t2 = new Telefono();
+        t2.Entrar("operador2", "welsa456");
+        File.WriteAllText(t2.Subidas, "");
+        salida = t2.Run("tap llTrip", "pick lvTruck 0", "camera " + t2.Foto(), "tap camaraCierreViaje", "tap cerrarViaje", "tap si");
+        Assert.Contains("Toast: No se pudo subir la imagen", salida);
     }
 
     [Fact]
@@ -207,6 +220,7 @@ public class TrabajosTests
         t.Run("back", "net on", "tap llTrip");
         Assert.Equal(4, Telefono.EnServidor(1001).estatus);
         Assert.Equal(File.ReadAllBytes(foto), File.ReadAllBytes(Path.Combine(t.Subidas, nombre)));
+        Assert.Contains("0: \"3N1AB7AP5KY200001\" | \"Monterrey\" | \"Dirección: Av. Constitución 100, Centro\" | \"Fecha de entrega: 2026-12-14 10:00:00\" | [check_half]", t.Run("back", "net off", "tap llTrip"));
     }
 
     [Fact]
@@ -249,7 +263,9 @@ public class TrabajosTests
     {
         using var t = new Telefono();
         t.Entrar();
-        string salida = t.Run("tap llSaddle", "tap llTrip");
+        t.Run("tap llSaddle", "net off", "tap llTrip", "net on", "type editTextDeliverySaddle PER-3201");
+        Assert.Contains("Toast: Por favor llene todos los datos", t.Run("tap buttonpernoDelivery"));
+        string salida = t.Run("tap buttonCancellDelivery", "tap llTrip");
         Assert.Contains("cv_distribuidor Spinner: *\"Agencia norte\"* / \"Autos del sur\"", salida);
         Assert.Contains("Toast: Por favor llene todos los datos", t.Run("tap buttonpernoDelivery"));
         Assert.Contains("Toast: Numero de serie incorrecto", t.Run("type editTextDeliverySaddle PER-3201", "tap buttonpernoDelivery"));
@@ -263,6 +279,9 @@ public class TrabajosTests
         Assert.Contains("cv_distribuidor Spinner: *\"Agencia norte\"* / \"Autos del sur\"", salida);
         Assert.Contains("Toast: No hay conexión a internet", t.Run("type editTextDeliverySaddle PER-3202", "tap buttonpernoDelivery"));
         Assert.Equal("MenuSaddleActivity", Telefono.Arriba);
+        t.Run("net on", "tap llTrip");
+        Telefono.Api("http://127.0.0.1:" + Telefono.PuertoLibre());
+        Assert.Contains("Toast: Numero de serie incorrecto", t.Run("type editTextDeliverySaddle PER-3202", "tap buttonpernoDelivery"));
     }
 
     [Fact]
@@ -270,13 +289,17 @@ public class TrabajosTests
     {
         using var t = new Telefono();
         t.Entrar();
-        t.Run("tap llSaddle", "tap llSaddle");
+        t.Run("tap llSaddle", "net off", "tap llSaddle", "net on", "camera " + t.Codigo("PER-3101"), "tap ImageButton01");
+        Assert.Contains("Toast: Por favor llene todos los datos", t.Run("tap buttonpernoDeliveryScan"));
+        t.Run("tap buttonCancellDeliveryScan", "tap llSaddle");
         Assert.Contains("Toast: Perno no escaneado", t.Run("tap buttonpernoDeliveryScan"));
         Assert.Contains("textEntryDelivery TextView: \"PER-3101\"", t.Run("camera " + t.Codigo("PER-3101"), "tap ImageButton01"));
         Assert.Contains("Toast: Guardado Exitoso", t.Run("tap buttonpernoDeliveryScan"));
         Assert.Equal("MenuSaddleActivity", Telefono.Arriba);
         Assert.Contains("Toast: Ocurrio un Error al guardar la Información", t.Run("tap llSaddle", "tap ImageButton01", "tap buttonpernoDeliveryScan"));
         Assert.Contains("Toast: No hay conexion a internet", t.Run("net off", "tap buttonpernoDeliveryScan"));
+        Telefono.Api("http://127.0.0.1:" + Telefono.PuertoLibre());
+        Assert.Contains("Toast: Ocurrio un Error al guardar la Información", t.Run("net on", "tap buttonpernoDeliveryScan"));
         t.Run("tap buttonCancellDeliveryScan");
         Assert.Equal("MenuSaddleActivity", Telefono.Arriba);
     }

@@ -80,6 +80,7 @@ namespace Android.App
         public void StartActivityForResult(Intent intent, int requestCode) => Phone.Launch(intent, this, requestCode);
 
         public void Finish() => Phone.Finish(this);
+        public void RunOnUiThread(Action action) => Phone.Post(action);
 
         public bool MoveTaskToBack(bool nonRoot)
         {

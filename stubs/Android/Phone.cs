@@ -38,6 +38,8 @@ namespace Android.App
             queue?.CompleteAdding();
             Folder = Path.GetFullPath(folder);
             Directory.CreateDirectory(Folder);
+            // the app's private files folder (Personal, $HOME/Documents here) exists on a phone
+            Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
             App = app;
             Online = true;
             CameraPicture = null;
