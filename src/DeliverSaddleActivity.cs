@@ -64,6 +64,7 @@ namespace WelsaFen
         public List<ModelConcesionario> ObtenUnidades(){
             List<UnidadesViajeModel> Lista = new List<UnidadesViajeModel>();
             var info = services.getUnidades();
+            if (info == null) return infoOffline.getPernosOffile();
             Lista.AddRange(info.unidades);
             List<ModelConcesionario> unidadesModel = new List<ModelConcesionario>();
             foreach (var x in Lista)

@@ -22,6 +22,7 @@ namespace WelsaFen
             data.crearTablaUnidad();
        
             units = new Services().getUnidades(); ;
+            if (units == null) return;
             cerrarViajesOffline(units);
 
                data.limpiarSqlUnidades();

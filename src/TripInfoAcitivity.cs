@@ -90,7 +90,8 @@ namespace WelsaFen
 		{
 			SetListInfo ();
 
-			listView.Adapter = new ListUnidadesApadter (this, tripinfo);
+			if (tripinfo != null)
+				listView.Adapter = new ListUnidadesApadter (this, tripinfo);
 
 			base.OnRestart ();
 		}

@@ -149,6 +149,10 @@ public class TrabajosTests
         Assert.Contains("dateCierreViaje TextView: \"Fecha de entrega: 2026-12-14 15:30:00\"", salida);
         Assert.Contains("Toast: Funcionando en modo offline", t.Run("back", "net off", "pick lvTruck 1"));
         Assert.Equal("DeliverTruck", Telefono.Arriba);
+        Telefono.Api("http://127.0.0.1:" + Telefono.PuertoLibre());
+        Assert.Contains("Toast: No hay viajes disponible", t.Run("net on", "back"));
+        Assert.Equal("MenuActivity", Telefono.Arriba);
+        Assert.Equal(4, new ControlSQL().getUnidadesOffline().unidades.Count);
     }
 
     [Fact]
@@ -282,6 +286,7 @@ public class TrabajosTests
         t.Run("net on", "tap llTrip");
         Telefono.Api("http://127.0.0.1:" + Telefono.PuertoLibre());
         Assert.Contains("Toast: Numero de serie incorrecto", t.Run("type editTextDeliverySaddle PER-3202", "tap buttonpernoDelivery"));
+        Assert.Contains("cv_distribuidor Spinner: *\"Agencia norte\"* / \"Autos del sur\"", t.Run("tap buttonCancellDelivery", "tap llTrip"));
     }
 
     [Fact]
@@ -302,5 +307,6 @@ public class TrabajosTests
         Assert.Contains("Toast: Ocurrio un Error al guardar la Información", t.Run("net on", "tap buttonpernoDeliveryScan"));
         t.Run("tap buttonCancellDeliveryScan");
         Assert.Equal("MenuSaddleActivity", Telefono.Arriba);
+        Assert.Contains("cv_distribuidorScan Spinner: *\"Agencia norte\"* / \"Autos del sur\"", t.Run("tap llSaddle"));
     }
 }
