@@ -30,6 +30,9 @@ public sealed class Telefono : IDisposable
 
     public static void Api(string url) => Environment.SetEnvironmentVariable("WELSAFEN_API", url + "/AppWelsaFen_API/api");
 
+    /// <summary>Apunta la app a un puerto de 127.0.0.1 donde nadie escucha, como un servidor caído.</summary>
+    public static void SinServidor() => Api("http://127.0.0.1:" + PuertoLibre());
+
     public static int PuertoLibre()
     {
         var l = new TcpListener(IPAddress.Loopback, 0);

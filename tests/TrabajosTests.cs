@@ -149,7 +149,7 @@ public class TrabajosTests
         Assert.Contains("dateCierreViaje TextView: \"Fecha de entrega: 2026-12-14 15:30:00\"", salida);
         Assert.Contains("Toast: Funcionando en modo offline", t.Run("back", "net off", "pick lvTruck 1"));
         Assert.Equal("DeliverTruck", Telefono.Arriba);
-        Telefono.Api("http://127.0.0.1:" + Telefono.PuertoLibre());
+        Telefono.SinServidor();
         Assert.Contains("Toast: No hay viajes disponible", t.Run("net on", "back"));
         Assert.Equal("MenuActivity", Telefono.Arriba);
         Assert.Equal(4, new ControlSQL().getUnidadesOffline().unidades.Count);
@@ -193,7 +193,7 @@ public class TrabajosTests
         new Services().cerrar(1002, 501, "cerrada en otro equipo", "none");
         Assert.Contains("Toast: Ocuriro un Problema al cerrar el Viaje", t.Run("tap cerrarViaje", "tap si"));
         Assert.Equal("DeliverTruck", Telefono.Arriba);
-        Telefono.Api("http://127.0.0.1:" + Telefono.PuertoLibre());
+        Telefono.SinServidor();
         Assert.Contains("Toast: Ocuriro un Problema al cerrar el Viaje", t.Run("tap cerrarViaje", "tap si"));
 
         using var t2 = new Telefono();
@@ -284,7 +284,7 @@ public class TrabajosTests
         Assert.Contains("Toast: No hay conexión a internet", t.Run("type editTextDeliverySaddle PER-3202", "tap buttonpernoDelivery"));
         Assert.Equal("MenuSaddleActivity", Telefono.Arriba);
         t.Run("net on", "tap llTrip");
-        Telefono.Api("http://127.0.0.1:" + Telefono.PuertoLibre());
+        Telefono.SinServidor();
         Assert.Contains("Toast: Numero de serie incorrecto", t.Run("type editTextDeliverySaddle PER-3202", "tap buttonpernoDelivery"));
         Assert.Contains("cv_distribuidor Spinner: *\"Agencia norte\"* / \"Autos del sur\"", t.Run("tap buttonCancellDelivery", "tap llTrip"));
     }
@@ -303,7 +303,7 @@ public class TrabajosTests
         Assert.Equal("MenuSaddleActivity", Telefono.Arriba);
         Assert.Contains("Toast: Ocurrio un Error al guardar la Información", t.Run("tap llSaddle", "tap ImageButton01", "tap buttonpernoDeliveryScan"));
         Assert.Contains("Toast: No hay conexion a internet", t.Run("net off", "tap buttonpernoDeliveryScan"));
-        Telefono.Api("http://127.0.0.1:" + Telefono.PuertoLibre());
+        Telefono.SinServidor();
         Assert.Contains("Toast: Ocurrio un Error al guardar la Información", t.Run("net on", "tap buttonpernoDeliveryScan"));
         t.Run("tap buttonCancellDeliveryScan");
         Assert.Equal("MenuSaddleActivity", Telefono.Arriba);
