@@ -5,7 +5,7 @@ namespace WelsaFen
 {
     public class IniciarSesionAuto
     {
-        public Activity a { get; set; }
+        public Activity activity { get; set; }
         public string login { get; set; }
         public string password { get; set; }
 
@@ -14,7 +14,7 @@ namespace WelsaFen
         //para login
         public IniciarSesionAuto(Activity a)
         {
-            this.a = a;
+            this.activity = a;
             this.error = new ErrorType();
         }
 
@@ -26,8 +26,8 @@ namespace WelsaFen
                 LoginModel l = s.login(login, password);
                 if (l.Success)
                 {
-                    Intent intent = new Intent(a, typeof(MenuActivity));
-                    a.StartActivity(intent);
+                    Intent intent = new Intent(activity, typeof(MenuActivity));
+                    activity.StartActivity(intent);
                 }
                 else
                 {
@@ -41,7 +41,7 @@ namespace WelsaFen
                 error.errorMsg = ex.Message.ToString();
             }
             if (error.errorLog)
-                a.RunOnUiThread(() => BnxAndroid.AndroidUI.showMessageToast(a, error.errorMsg));
+                activity.RunOnUiThread(() => BnxAndroid.AndroidUI.showMessageToast(activity, error.errorMsg));
         }
 
         public bool getLogin()
