@@ -29,11 +29,11 @@ namespace WelsaFen
 
             var response = client.Execute(request);
 
-            ModelCierrePerno info_router = JsonConvert.DeserializeObject<ModelCierrePerno>(response.Content);
+            ModelCierrePerno respuesta = JsonConvert.DeserializeObject<ModelCierrePerno>(response.Content);
 
             Console.WriteLine(response.Content);
             Console.WriteLine(body.ToString());
-            if (info_router != null && info_router.Success)
+            if (respuesta != null && respuesta.Success)
             {
                return true;
             }
@@ -58,11 +58,11 @@ namespace WelsaFen
 
             var response = client.Execute(request);
 
-            ModelCierrePerno info_router = JsonConvert.DeserializeObject<ModelCierrePerno>(response.Content);
+            ModelCierrePerno respuesta = JsonConvert.DeserializeObject<ModelCierrePerno>(response.Content);
 
             Console.WriteLine(response.Content);
             Console.WriteLine(body.ToString());
-            if (info_router != null && info_router.Success)
+            if (respuesta != null && respuesta.Success)
             {
                 return true;
             }

@@ -89,8 +89,8 @@ namespace WelsaFen
             string sqLiteFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             baseDatos.Close();
             baseDatos = new SQLiteConnection(Path.Combine(sqLiteFolder, "welsaFen.db"), true);
-            string measurement = baseDatos.ExecuteScalar<string>("SELECT "+dato+" FROM UnidadesSQL WHERE ChasisId=?", chasis);          
-            return measurement;
+            string valor = baseDatos.ExecuteScalar<string>("SELECT "+dato+" FROM UnidadesSQL WHERE ChasisId=?", chasis);          
+            return valor;
         }
 
         public void setObservacionesUnidades(string data, string chasis)
@@ -155,8 +155,8 @@ namespace WelsaFen
             string sqLiteFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             baseDatos.Close();
             baseDatos = new SQLiteConnection(Path.Combine(sqLiteFolder, "welsaFen.db"), true);
-            string measurement = baseDatos.ExecuteScalar<string>("SELECT " + dato + " FROM PernoSQL WHERE ChasisId=?", chasis);
-            return measurement;
+            string valor = baseDatos.ExecuteScalar<string>("SELECT " + dato + " FROM PernoSQL WHERE ChasisId=?", chasis);
+            return valor;
         }
 
         public List<ModelConcesionario> getListPerno()

@@ -132,13 +132,13 @@ namespace WelsaFen
             var response = client.Execute(request);
 
             System.Console.WriteLine(response.Content);
-            ModelCierreViaje info_router = JsonConvert.DeserializeObject<ModelCierreViaje>(response.Content);
+            ModelCierreViaje respuesta = JsonConvert.DeserializeObject<ModelCierreViaje>(response.Content);
             Console.WriteLine(body.ToString());
             Console.WriteLine("Orden: "+cv_orden);
             Console.WriteLine("unidad: " + cv_unidad);
             Console.WriteLine("cv_operador: " + getCvoperador());
             Console.WriteLine("observaciones: " + observaciones);
-            if (info_router != null && info_router.Success)
+            if (respuesta != null && respuesta.Success)
             {
                 return true;
             }
@@ -163,11 +163,11 @@ namespace WelsaFen
 
             var response = client.Execute(request);
 
-            ModelCierrePerno info_router = JsonConvert.DeserializeObject<ModelCierrePerno>(response.Content);
+            ModelCierrePerno respuesta = JsonConvert.DeserializeObject<ModelCierrePerno>(response.Content);
 
             Console.WriteLine(response.Content);
             Console.WriteLine(body.ToString());
-            if (info_router != null && info_router.Success)
+            if (respuesta != null && respuesta.Success)
             {
                 return true;
             }
@@ -192,11 +192,11 @@ namespace WelsaFen
 
             var response = client.Execute(request);
 
-            ModelCierrePerno info_router = JsonConvert.DeserializeObject<ModelCierrePerno>(response.Content);
+            ModelCierrePerno respuesta = JsonConvert.DeserializeObject<ModelCierrePerno>(response.Content);
 
             Console.WriteLine(response.Content);
             Console.WriteLine(body.ToString());
-            if (info_router != null && info_router.Success)
+            if (respuesta != null && respuesta.Success)
             {
                 return true;
             }
