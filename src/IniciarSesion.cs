@@ -58,7 +58,7 @@ namespace WelsaFen
                 catch (System.Exception ex)
                 {
                     error.errorLog = true;
-                    error.errorMsg = ex.Message.ToString();
+                    error.errorMsg = ex.Message;
                 }
             }
             else

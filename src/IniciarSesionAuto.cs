@@ -38,7 +38,7 @@ namespace WelsaFen
             catch (System.Exception ex)
             {
                 error.errorLog = true;
-                error.errorMsg = ex.Message.ToString();
+                error.errorMsg = ex.Message;
             }
             if (error.errorLog)
                 activity.RunOnUiThread(() => BnxAndroid.AndroidUI.showMessageToast(activity, error.errorMsg));

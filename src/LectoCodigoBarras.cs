@@ -38,10 +38,6 @@ namespace WelsaFen
 
         string HandleScanResult(ZXing.Result result)
         {
-            if (result != null && !string.IsNullOrEmpty(result.Text))
-            {
-                var msg = "Found Barcode: " + result.Text;               
-            }
             scanOutPut.Text = result.Text;
             return result.Text;
         }

@@ -21,7 +21,7 @@ namespace WelsaFen
         {
             data.crearTablaUnidad();
        
-            units = new Services().getUnidades(); ;
+            units = new Services().getUnidades();
             if (units == null) return;
             cerrarViajesOffline(units);
 

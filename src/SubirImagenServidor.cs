@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using RestSharp;
-using Newtonsoft.Json.Linq;
 
 namespace WelsaFen
 {
@@ -27,9 +26,6 @@ namespace WelsaFen
             filestream.Close();
             Console.WriteLine("paht: " + path);
             Console.WriteLine("buffer: " + buffer.Length);
-
-            var jsonobj = new JObject();
-            jsonobj.Add("imagen", buffer);
 
             // client
             var client = new RestClient(url);

@@ -61,7 +61,7 @@ namespace WelsaFen
                 catch (Exception e)
                 {
                     this.error.errorLog = true;
-                    this.error.errorMsg = e.Message.ToString();
+                    this.error.errorMsg = e.Message;
                 }
             }
             else
@@ -93,7 +93,7 @@ namespace WelsaFen
             catch (Exception e)
             {
                 this.error.errorLog = true;
-                this.error.errorMsg = e.Message.ToString();
+                this.error.errorMsg = e.Message;
             }
         }
 
@@ -215,7 +215,6 @@ namespace WelsaFen
             Console.WriteLine("buffer: " + buffer.Length);
 
 
-            JObject obj = new JObject() { { "imagen", buffer } };
             var client = new RestClient(url);
             var request = new RestRequest("", RestSharp.Method.POST);
             request.RequestFormat = RestSharp.DataFormat.Json;
