@@ -89,8 +89,7 @@ namespace WelsaFen
             string sqLiteFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             baseDatos.Close();
             baseDatos = new SQLiteConnection(Path.Combine(sqLiteFolder, "welsaFen.db"), true);
-            string valor = baseDatos.ExecuteScalar<string>("SELECT "+dato+" FROM UnidadesSQL WHERE ChasisId=?", chasis);          
-            return valor;
+            return baseDatos.ExecuteScalar<string>("SELECT "+dato+" FROM UnidadesSQL WHERE ChasisId=?", chasis);
         }
 
         public void setObservacionesUnidades(string data, string chasis)
@@ -155,8 +154,7 @@ namespace WelsaFen
             string sqLiteFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             baseDatos.Close();
             baseDatos = new SQLiteConnection(Path.Combine(sqLiteFolder, "welsaFen.db"), true);
-            string valor = baseDatos.ExecuteScalar<string>("SELECT " + dato + " FROM PernoSQL WHERE ChasisId=?", chasis);
-            return valor;
+            return baseDatos.ExecuteScalar<string>("SELECT " + dato + " FROM PernoSQL WHERE ChasisId=?", chasis);
         }
 
         public List<ModelConcesionario> getListPerno()
